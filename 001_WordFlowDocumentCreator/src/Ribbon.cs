@@ -4,6 +4,7 @@ using Microsoft.Office.Tools.Ribbon;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Globalization;
+using Valnenia.WordToXamlLibrary;
 
 namespace WordFlowDocumentCreator
 {
@@ -49,6 +50,10 @@ namespace WordFlowDocumentCreator
       }
       unitItem = from RibbonDropDownItem unit in ColumnWidthUnits.Items where unit.Label == unitLabel select unit;
       ColumnWidthUnits.SelectedItem = unitItem.First();
+
+      // The values from the settings are the first that parsed, which bad text reverts to.
+      PagePadding_TextChanged(PagePadding, null);
+      ColumnWidth_TextChanged(ColumnWidth, null);
     }
 
     private void SaveAsFlowDocument(object sender, RibbonControlEventArgs e)
@@ -149,6 +154,7 @@ namespace WordFlowDocumentCreator
       Properties.Settings.Default.IsColumnWidthFlexible = FlexibleWidthColumns.Checked;
       Properties.Settings.Default.IsHyphenationEnabled = AutoHyphenation.Checked;
       Properties.Settings.Default.IsOptimalParagraphEnabled = OptimalParagraph.Checked;
+      Properties.Settings.Default.IsWPF = WPFButton.Checked;
       Properties.Settings.Default.PagePadding = PagePadding.Text;
       switch (PagePaddingUnits.SelectedItem.Label)
       {

@@ -44,8 +44,8 @@ namespace Valnenia.WordToXamlLibrary
             if (String.IsNullOrEmpty(directory))
             {
                 BitmapImage image = new BitmapImage(new Uri(fileName));
-                // Add throws ArgumentException when two images share a file name.
-                resources.Add(sourcePath, image);
+                // A picture placed twice replaces its earlier entry.
+                resources[sourcePath] = image;
                 return "{DynamicResource " + sourcePath + "}";
             }
 
@@ -78,7 +78,7 @@ namespace Valnenia.WordToXamlLibrary
                     image.CacheOption = BitmapCacheOption.OnLoad;
                     image.StreamSource = stream;
                     image.EndInit();
-                    resources.Add(fileName, image);
+                    resources[fileName] = image;
                     return "{DynamicResource " + fileName + "}";
                 }
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Globalization;
+using System.Text.RegularExpressions;
 
 namespace Valnenia.WordToXamlLibrary
 {
@@ -85,15 +86,15 @@ namespace Valnenia.WordToXamlLibrary
             }
 
             double arcSizeValue = 0;
-            // An "f" suffix is a 16.16 fixed-point fraction, so "32768f" gives 0.5. A "%" value is
-            // used as written, not divided by 100.
+            // An "f" suffix is a 16.16 fixed-point fraction, so "32768f" gives 0.5; a "%" value is a
+            // percentage, so "20%" gives 0.2.
             if (arcSize.Contains('f'))
             {
                 arcSizeValue = double.Parse(arcSize.Substring(0, arcSize.Length - 1), CultureInfo.InvariantCulture) / 65536.0;
             }
             else if (arcSize.Contains('%'))
             {
-                arcSizeValue = double.Parse(arcSize.Substring(0, arcSize.Length - 1), CultureInfo.InvariantCulture);
+                arcSizeValue = double.Parse(arcSize.Substring(0, arcSize.Length - 1), CultureInfo.InvariantCulture) / 100;
             }
             else
             {
@@ -105,33 +106,31 @@ namespace Valnenia.WordToXamlLibrary
         }
 
         /// <summary>
-        /// Turns a vector-shape path string into path-markup data. Only m, l and x produce output;
-        /// e and every other operator are dropped.
+        /// Turns a vector-shape path string into path-markup data. Only m, l and x produce output,
+        /// as the absolute M, L and z; e and every other operator are dropped.
         /// </summary>
         public string GetPathData(string vmlPath) {
             if (vmlPath == null) {
                 return null;
             }
             string[] operators = { "nf", "ns", "ae", "al", "at", "ar", "wa", "wr", "qx", "qy", "qb", "m", "l", "c", "x", "e", "t", "r", "v" };
-            // Each operator gets a leading space so a split on spaces isolates it from its
-            // numbers. "m0,0l10,10e" becomes tokens such as "m", "0", "0", "l".
-            string modifiedPath = vmlPath.Replace('@', ' ');
-            foreach (string op in operators) {
-                modifiedPath = modifiedPath.Replace(op, " " + op);
-            }
+            // Each operator is set apart by spaces, the two-letter ones matched first, so a split on
+            // spaces and commas isolates it from its numbers. "m0,0l10,10e" becomes tokens such as
+            // "m", "0", "0", "l".
+            string modifiedPath = Regex.Replace(vmlPath.Replace('@', ' '), string.Join("|", operators), " $0 ");
 
-            string[] tokens = modifiedPath.Split(' ');
+            string[] tokens = modifiedPath.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
             StringBuilder output = new StringBuilder();
             for (int i = 0; i < tokens.Length; i++) {
                 switch (tokens[i]) {
                     case "m":
                         // Assumes the two coordinates follow as separate tokens; a path cut short
                         // throws IndexOutOfRangeException.
-                        output.AppendFormat("m {0},{1} ", tokens[i + 1], tokens[i + 2]);
+                        output.AppendFormat("M {0},{1} ", tokens[i + 1], tokens[i + 2]);
                         i += 2;
                         break;
                     case "l":
-                        output.Append("l ");
+                        output.Append("L ");
                         i++;
                         // Consumes coordinate pairs until the next operator token. The path must
                         // end with an operator, or the index runs off the end.
