@@ -51,7 +51,7 @@ namespace WordFlowDocumentCreator
       unitItem = from RibbonDropDownItem unit in ColumnWidthUnits.Items where unit.Label == unitLabel select unit;
       ColumnWidthUnits.SelectedItem = unitItem.First();
 
-      // The values from the settings are the first that parsed, which bad text reverts to.
+      // Parses the values from the settings, so that bad text typed later reverts to them.
       PagePadding_TextChanged(PagePadding, null);
       ColumnWidth_TextChanged(ColumnWidth, null);
     }
