@@ -136,10 +136,11 @@
     <xsl:param name="id"/>
     <xsl:param name="width"/>
     <xsl:param name="height"/>
-    <xsl:variable name="target" select="string($relationships[@Id = $id]/@Target)"/>
+    <xsl:variable name="relationship" select="$relationships[@Id = $id]"/>
+    <xsl:variable name="target" select="string($relationship/@Target)"/>
     <xsl:variable name="source">
       <xsl:choose>
-        <xsl:when test="$relationships[@Id = $id]/@TargetMode = 'External'">
+        <xsl:when test="$relationship/@TargetMode = 'External'">
           <xsl:value-of select="imaging:CopyImage($target)"/>
         </xsl:when>
         <xsl:otherwise>
