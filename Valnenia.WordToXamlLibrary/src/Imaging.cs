@@ -86,21 +86,21 @@ namespace Valnenia.WordToXamlLibrary
                 {
                     // The name may include subfolders with forward slashes; those become
                     // backslashes under the output directory.
-                    string sourcePath = directory + @"\" + fileName.Replace('/', '\\');
+                    string newPath = directory + @"\" + fileName.Replace('/', '\\');
                     // Names that climb out of the output directory, for example through "..", are
                     // refused and give an empty result.
-                    if (!IsInsideDirectory(sourcePath))
+                    if (!IsInsideDirectory(newPath))
                     {
                         return String.Empty;
                     }
 
-                    string newPath = Path.GetDirectoryName(sourcePath);
-                    if (!Directory.Exists(newPath))
+                    string containingPath = Path.GetDirectoryName(newPath);
+                    if (!Directory.Exists(containingPath))
                     {
-                        Directory.CreateDirectory(newPath);
+                        Directory.CreateDirectory(containingPath);
                     }
 
-                    image.Save(sourcePath);
+                    image.Save(newPath);
 
                     return fileName;
                 }
