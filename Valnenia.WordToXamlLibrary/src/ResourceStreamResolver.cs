@@ -22,14 +22,13 @@ namespace Valnenia.WordToXamlLibrary
             string role,
             Type typeOfObjectToReturn)
         {
-            Type T = GetType();
-            string resourceNamespace = T.Namespace;
+            Type type = GetType();
+            string resourceNamespace = type.Namespace;
             string fileName = Path.GetFileName(absoluteUri.ToString());
             // Only the file name is kept, so every URI maps to namespace.filename. The result is
             // null when no such resource exists.
             string manifestResourceName = resourceNamespace + "." + fileName;
-            Stream stream = T.Assembly.GetManifestResourceStream(manifestResourceName);
-            return stream;
+            return type.Assembly.GetManifestResourceStream(manifestResourceName);
         }
     }
 }

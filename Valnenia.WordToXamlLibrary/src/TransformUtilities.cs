@@ -20,8 +20,7 @@ namespace Valnenia.WordToXamlLibrary
         {
             // Every opening brace gets the "{}" escape so XAML reads it as literal text, not a
             // markup extension; closing braces need no escape.
-            string output = input.Replace("{", "{}{");
-            return output;
+            return input.Replace("{", "{}{");
         }
 
         /// <summary>
@@ -155,7 +154,7 @@ namespace Valnenia.WordToXamlLibrary
         }
 
         /// <summary>
-        /// Common reusable function.
+        /// Reads an "x,y" offset, in points or twips, as pixels.
         /// </summary>
         private static double[] GetPoint(string offset)
         {
@@ -177,7 +176,6 @@ namespace Valnenia.WordToXamlLibrary
             // With one coordinate, the same offset is applied in both directions.
             if (offsets.Length == 1)
             {
-                // Only one coordinate, move the same in both directions.
                 point[1] = point[0];
             }
             else if (offsets[1].Contains("pt"))
