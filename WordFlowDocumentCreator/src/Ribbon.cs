@@ -37,7 +37,7 @@ namespace WordFlowDocumentCreator
       }
       // First() throws if no item carries this label, so each label in the switch must match a
       // drop-down item's label exactly. A setting code outside the switch falls back to "pixels".
-      var unitItem = from RibbonDropDownItem unit in PagePaddingUnits.Items where unit.Label == unitLabel select unit;
+      var unitItem = from unit in PagePaddingUnits.Items where unit.Label == unitLabel select unit;
       PagePaddingUnits.SelectedItem = unitItem.First();
 
       unitLabel = "pixels";
@@ -48,7 +48,7 @@ namespace WordFlowDocumentCreator
         case "cm": unitLabel = "cm"; break;
         case "pt": unitLabel = "points"; break;
       }
-      unitItem = from RibbonDropDownItem unit in ColumnWidthUnits.Items where unit.Label == unitLabel select unit;
+      unitItem = from unit in ColumnWidthUnits.Items where unit.Label == unitLabel select unit;
       ColumnWidthUnits.SelectedItem = unitItem.First();
 
       // Parses the values from the settings, so that bad text typed later reverts to them.
